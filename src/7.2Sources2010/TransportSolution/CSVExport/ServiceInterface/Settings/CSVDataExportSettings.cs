@@ -791,6 +791,13 @@ namespace Agilent.B1500.Transport.CSVExport.ServiceInterface
             }
         }
         /// <summary>
+        /// CSV Default settings read through ICSVDataExportSettings
+        /// </summary>
+        ICSVDataExportSettings ICSVDataExportSettings.DefaultSettings
+        {
+            get { return this.DefaultSettings; }
+        }
+        /// <summary>
         /// Set Default Settings
         /// </summary>
         ///
