@@ -700,6 +700,7 @@ namespace Agilent.B1500.Transport.CSVExport.ServiceInterface
             ExcelDataExportSettings source)
             : base((CSVDataExportSettings)source)
         {
+            source = source ?? new ExcelDataExportSettings();
             #region === Check input parameter ===
             if (source != null)
             {
