@@ -33,7 +33,8 @@ namespace Agilent.B1500.Transport.CSVExport.ServiceInterface.Tests
                 || excel.FileNameSetupName || excel.FileNameDate || excel.FileNameTime);
         }
         /// <summary>
-        /// Excel settings handed on as ICSVDataExportSettings give the Excel defaults
+        /// Excel settings handed on as ICSVDataExportSettings give the Excel defaults,
+        /// and handed on as CSVDataExportSettings give default settings too
         /// </summary>
         [Fact]
         public void ExcelDefaultSettingsReadThroughTheCSVInterface()
@@ -43,6 +44,8 @@ namespace Agilent.B1500.Transport.CSVExport.ServiceInterface.Tests
             Assert.Equal(EDelimiter.Tab, settings.DefaultSettings.Delimiter);
             Assert.NotNull(excel.DefaultSettings);
             Assert.Equal(EDelimiter.Tab, settings.DefaultSettings.Delimiter);
+            CSVDataExportSettings csv = new ExcelDataExportSettings();
+            Assert.NotNull(csv.DefaultSettings);
         }
         #endregion ==========================
 

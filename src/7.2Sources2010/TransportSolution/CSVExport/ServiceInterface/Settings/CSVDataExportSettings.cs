@@ -804,6 +804,7 @@ namespace Agilent.B1500.Transport.CSVExport.ServiceInterface
         ///
         protected override void SetDefaultSettings()
         {
+            this.defaultSettings = this.defaultSettings ?? new ExcelDataExportSettings();
             base.SetDefaultSettings((ICSVDataExportSettings)this.defaultSettings);
             this.defaultSettings.Delimiter = EDelimiter.Tab;
             this.defaultSettings.Quotation = EQuotation.None;
