@@ -698,7 +698,7 @@ namespace Agilent.B1500.Transport.CSVExport.ServiceInterface
         /// <param name="source">Source</param>
         public ExcelDataExportSettings(
             ExcelDataExportSettings source)
-            : base((CSVDataExportSettings)source)
+            : base(source)
         {
             source = source ?? new ExcelDataExportSettings();
             #region === Check input parameter ===
@@ -805,7 +805,7 @@ namespace Agilent.B1500.Transport.CSVExport.ServiceInterface
         protected override void SetDefaultSettings()
         {
             this.defaultSettings = this.defaultSettings ?? new ExcelDataExportSettings();
-            base.SetDefaultSettings((ICSVDataExportSettings)this.defaultSettings);
+            base.SetDefaultSettings(this.defaultSettings);
             this.defaultSettings.Delimiter = EDelimiter.Tab;
             this.defaultSettings.Quotation = EQuotation.None;
             this.defaultSettings.ManualList = true;
